@@ -29,7 +29,7 @@ namespace ConsoleApp1
             // Die Schleife wird 50 mal im Profil-Dokumente-Pfad ausgeführt.
             for (int i = 0; i < 50; i++)
             {
-                strDateiname = strPfad + "\\virus-xy" + i + ".txt";
+                strDateiname = Path.Combine(strPfad, "virus-xy" + i + ".txt");
                 System.IO.File.WriteAllText(strDateiname, strInhaltDerTestdatei);
                 lstAusgabe.Add(DateTime.Now.ToShortDateString() + ": Virus wird auf Festplatte geschrieben: " + strDateiname);
             }
